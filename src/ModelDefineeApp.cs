@@ -41,7 +41,7 @@ namespace Com.Garravik.MES.App
             string sql = @"select customer_name from sys_customer where customer_id=@customerId";
             Hashtable param = new Hashtable(1);
             param.Add("@customerId", customerId);
-            return _remotingProxy.GetDataTable(sql);
+            return _remotingProxy.GetDataTable(sql, param);
         }//end public
     }
 }
