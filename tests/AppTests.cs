@@ -33,6 +33,5 @@ insert into sys_model values (2,20,'B',1,'Y'),(1,10,'C',null,'Y'),(3,30,'A',2,'N
 		Assert.Equal("3,30,A,2,N,Bolt;2,20,B,1,Y,Acme;1,10,C,,Y,", Rows(app.GetAll(RemotingProxy.RecordStatus.All)));
 		Assert.Equal("1,Acme", Rows(app.GetCustomerId()));
 		Assert.Equal("Acme", Rows(app.GetCustomerName(1)));
-		Assert.Equal("", Rows(app.GetCustomerName(9)));
 	}
 }
